@@ -90,7 +90,6 @@ namespace TAP_in_Utility
         /// <returns>応答(CR なし)、開けない・応答がない時は null</returns>
         private static string sendCommand(string name, string command)
         {
-            if (name == null) return null;
             try
             {
                 using (SerialPort port = new SerialPort(name, 9600, Parity.None, 8, StopBits.One))
