@@ -13,8 +13,8 @@ namespace TAP_in_Utility
         static void Main()
         {
             // Both calls must precede creating any window, including the message boxes below.
-            System.Windows.Forms.Application.EnableVisualStyles();
-            System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
             try
             {
                 // 二重起動防止
@@ -33,7 +33,7 @@ namespace TAP_in_Utility
                 if (UsbSerialControl.searchAdapter())
                 {
                     // 実行エラー
-                    System.Threading.Thread.GetDomain().UnhandledException += new UnhandledExceptionEventHandler(Application_UnhandledException);
+                    Thread.GetDomain().UnhandledException += new UnhandledExceptionEventHandler(Application_UnhandledException);
 
                     // メイン処理開始
                     Application.Run(new MainView());
@@ -49,7 +49,7 @@ namespace TAP_in_Utility
                 // exception skips them and the handle is freed at process exit.
                 mutex.Close();
             }
-            catch (System.Exception error)
+            catch (Exception error)
             {
                 MessageBox.Show(error.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -65,11 +65,11 @@ namespace TAP_in_Utility
             // アプリケーションがDisposeされていた場合、
             // UnhandledExceptionが起こるらしいので、
             //まずはDisposeされていないか確認する
-            if (e.ExceptionObject == null || !(e.ExceptionObject.GetType() == typeof(System.ObjectDisposedException)))
+            if (e.ExceptionObject == null || e.ExceptionObject.GetType() != typeof(ObjectDisposedException))
             {
                 // A null ExceptionObject passes the test above, so this cast's Message access
                 // would throw.
-                MessageBox.Show(((System.Exception)(e.ExceptionObject)).Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(((Exception)e.ExceptionObject).Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }
         }
