@@ -42,19 +42,19 @@ namespace TAP_in_Utility
 
             // レンズ調整値
             sensitivity = data[0];          // 調整感度
+            VCMode = data[1];               // VCモード
             // Byte 2 is skipped; each limit switch then takes four bytes: near, far, mode and one
             // unused byte.
-            VCMode = data[1];               // VCモード
 
             // The block stores positions counted from the far end of the switch range. With a
             // partition count of 21, a stored 0 gives position 20 and a stored 20 gives 0.
             // ChgAdjustDataByte applies the same mapping, so the two stay in step.
-            focusLimitSwitchNear[0]= BasicInfo.lensFlimitSwPartition - 1 - (int)data[3];    // 焦点リミットスイッチ1の位置(ニア側) 00～14h
-            focusLimitSwitchFar[0] = BasicInfo.lensFlimitSwPartition - 1 - (int)data[4];     // 焦点リミットスイッチ1の位置(フール側) 00～14h
+            focusLimitSwitchNear[0]= BasicInfo.lensFlimitSwPartition - 1 - data[3];    // 焦点リミットスイッチ1の位置(ニア側) 00～14h
+            focusLimitSwitchFar[0] = BasicInfo.lensFlimitSwPartition - 1 - data[4];     // 焦点リミットスイッチ1の位置(フール側) 00～14h
             focusLimitSwitchMode[0] = data[5];    // 焦点リミットスイッチ1の動作モード
 
-            focusLimitSwitchNear[1] = BasicInfo.lensFlimitSwPartition - 1 - (int)data[7]; // 焦点リミットスイッチ2の位置(ニア側) 00～14h
-            focusLimitSwitchFar[1] = BasicInfo.lensFlimitSwPartition - 1 - (int)data[8]; // 焦点リミットスイッチ2の位置(フール側) 00～14h
+            focusLimitSwitchNear[1] = BasicInfo.lensFlimitSwPartition - 1 - data[7]; // 焦点リミットスイッチ2の位置(ニア側) 00～14h
+            focusLimitSwitchFar[1] = BasicInfo.lensFlimitSwPartition - 1 - data[8]; // 焦点リミットスイッチ2の位置(フール側) 00～14h
             focusLimitSwitchMode[1] = data[9];   // 焦点リミットスイッチ2の動作モード
 
             // pintoAdjust[]
@@ -107,7 +107,7 @@ namespace TAP_in_Utility
             for (int i = 0; i < pintoAdjust.Length; i++)
             {
                 //レンズ調整値の中の変更した項目をセット
-                data[11 + i] = (byte)(pintoAdjust[i]);
+                data[11 + i] = (byte)pintoAdjust[i];
             }
             return data;
         }
